@@ -13,8 +13,8 @@ namespace CallExecutable
                 // Disposing the Process only releases the handle; the started tool keeps running.
                 using (Process myProcess = new Process())
                 {
-                    // Paths are relative to the current directory, not the launcher's own folder,
-                    // so starting it from elsewhere finds neither file.
+                    // The launcher's own folder is the current directory, so the lib paths are taken from there.
+                    Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
                     if (File.Exists(@".\lib\DPM_Configuration_Editor.exe"))
                         myProcess.StartInfo.FileName = @".\lib\DPM_Configuration_Editor.exe";
                     else if (File.Exists(@".\lib\DPM_Configuration_Editor_SVC.exe"))
